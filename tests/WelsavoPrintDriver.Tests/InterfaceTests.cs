@@ -88,11 +88,14 @@ namespace WelsavoPrintDriver.Tests
         {
             var setting = new PrinterSettingInfo { Printers = new List<PrinterInfo> { NewPrinter("A"), NewPrinter("B") }, ExecuteResult = new ExecuteResultInfo() };
 
-            var json = JObject.Parse(JsonConvert.SerializeObject(setting));
+            var text = JsonConvert.SerializeObject(setting);
+            var json = JObject.Parse(text);
+            var read = JsonConvert.DeserializeObject<PrinterSettingInfo>(text);
 
             Assert.Equal(new[] { "A", "B" }, json["Printers"].Select(p => (string)p["Name"]));
-            Assert.Equal(new[] { "A4", "A5" }, json["Printers"][1]["PageSizeList"].Values<string>());
             Assert.Equal(JTokenType.Object, json["ExecuteResult"].Type);
+            Assert.Collection(read.Printers, p => AssertPrinter("A", p), p => AssertPrinter("B", p));
+            Assert.NotNull(read.ExecuteResult);
         }
 
         [Fact]

@@ -92,6 +92,15 @@ namespace welsavo.Win.Dev.Managers.Interfaces.Printer
         /// </summary>
         public ExecuteResultInfo ExecuteResult { get; set; }
 
+        public PrinterSettingInfo() { }
+
+        protected PrinterSettingInfo(SerializationInfo info, StreamingContext context)
+        {
+            this.Printers = (List<PrinterInfo>)info.GetValue("Printers", typeof(List<PrinterInfo>));
+
+            this.ExecuteResult = (ExecuteResultInfo)info.GetValue("ExecuteResult", typeof(ExecuteResultInfo));
+        }
+
         public void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             info.AddValue("Printers", this.Printers);
