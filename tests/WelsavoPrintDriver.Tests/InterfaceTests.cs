@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
@@ -81,6 +82,12 @@ namespace WelsavoPrintDriver.Tests
 
             Assert.Equal(6, info.MemberCount);
             AssertPrinter("LQ-690K", (PrinterInfo)Activator.CreateInstance(typeof(PrinterInfo), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { info, default(StreamingContext) }, null));
+
+            var serializer = new DataContractSerializer(typeof(PrinterSettingInfo), new[] { typeof(List<PrinterInfo>), typeof(List<string>) });
+            var stream = new MemoryStream();
+            serializer.WriteObject(stream, new PrinterSettingInfo { Printers = new List<PrinterInfo> { NewPrinter("A") } });
+            stream.Position = 0;
+            AssertPrinter("A", ((PrinterSettingInfo)serializer.ReadObject(stream)).Printers.Single());
         }
 
         [Fact]

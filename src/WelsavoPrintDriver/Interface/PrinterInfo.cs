@@ -6,6 +6,7 @@ using welsavo.Win.Dev.Managers.Interfaces.Common;
 
 namespace welsavo.Win.Dev.Managers.Interfaces.Printer
 {
+    [Serializable()]
     [JsonObject(MemberSerialization.OptIn)]
     public class PrinterInfo : ISerializable
     {
