@@ -1,7 +1,5 @@
-using welsavo.Win.Dev.Managers.Interfaces.Common;
 using Newtonsoft.Json;
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 
 namespace PelraLin

@@ -1,6 +1,3 @@
-using Newtonsoft.Json;
-using System.Collections.Concurrent;
-
 namespace PelraLin
 {
     public enum WelsavoPrintDriveFuncEnum
